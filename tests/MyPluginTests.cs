@@ -6,34 +6,34 @@ using colorScheme = ProteinInsightInterface.IProperty.IColorScheme;
 
 public class MyPluginTests
 {
-    // Runs the plug-in as the host does, through its interface, on a host holding the given viewports.
+    // Runs the plug-in as the host does, through its interface.
     private static Host Run(params Viewport[] vps)
     {
-        Host host = new Host();
+        Host host = new();
         host.VPs.AddRange(vps);
-        IProteinInsightPlugin plugin = new ProteinInsightPlugin.MyPlugin();
-        plugin.Run(host);
+        ((IProteinInsightPlugin)new ProteinInsightPlugin.MyPlugin()).Run(host);
         return host;
+    }
+
+    private static void Check(Viewport vp, colorScheme scheme, params Color[] colors)
+    {
+        Assert.Equal(scheme, vp.ColorScheme);
+        Assert.Equal(colors, vp.CustomizeColors);
     }
 
     [Fact]
     public void ColorsBioUnitSurfacesAlongTheGradient()
     {
-        Viewport parent = new Viewport(displayStyle.SURFACE, false, true, Color.White);
-        Viewport cartoon = new Viewport(displayStyle.CARTOON, true, false, Color.White);
-        Viewport plain = new Viewport(displayStyle.SURFACE, false, false, Color.White);
-        Viewport child = new Viewport(displayStyle.SURFACE, true, false, Color.White, Color.Green);
+        Viewport parent = new(displayStyle.SURFACE, false, true, Color.White);
+        Viewport cartoon = new(displayStyle.CARTOON, true, false, Color.White);
+        Viewport plain = new(displayStyle.SURFACE, false, false, Color.White);
+        Viewport child = new(displayStyle.SURFACE, true, false, Color.White, Color.Green);
         Host host = Run(parent, cartoon, plain, child);
 
-        Assert.Equal(colorScheme.CUSTOMIZE, parent.ColorScheme);
-        Assert.Equal(new[] { host.GetGradientColor(0, 2) }, parent.CustomizeColors);
-        Assert.Equal(colorScheme.CUSTOMIZE, child.ColorScheme);
-        Assert.Equal(new[] { host.GetGradientColor(1, 2), Color.Green }, child.CustomizeColors);
-        foreach (Viewport vp in new[] { cartoon, plain })
-        {
-            Assert.Equal(colorScheme.CHAIN, vp.ColorScheme);
-            Assert.Equal(new[] { Color.White }, vp.CustomizeColors);
-        }
+        Check(parent, colorScheme.CUSTOMIZE, host.GetGradientColor(0, 2));
+        Check(cartoon, colorScheme.CHAIN, Color.White);
+        Check(plain, colorScheme.CHAIN, Color.White);
+        Check(child, colorScheme.CUSTOMIZE, host.GetGradientColor(1, 2), Color.Green);
         Assert.Equal(new[] { 25, 50, 75, 100, 25, 50, 75, 100 }, host.Progress);
         Assert.Empty(host.Output);
     }
@@ -41,14 +41,12 @@ public class MyPluginTests
     [Fact]
     public void ExceptionIsOutputAndStopsTheRun()
     {
-        Viewport first = new Viewport(displayStyle.SURFACE, true, false, Color.White);
-        Viewport empty = new Viewport(displayStyle.SURFACE, true, false);
-        Viewport last = new Viewport(displayStyle.SURFACE, true, false, Color.White);
-        Host host = Run(first, empty, last);
+        Viewport first = new(displayStyle.SURFACE, true, false, Color.White);
+        Viewport last = new(displayStyle.SURFACE, true, false, Color.White);
+        Host host = Run(first, new(displayStyle.SURFACE, true, false), last);
 
         Assert.Contains("ArgumentOutOfRangeException", Assert.Single(host.Output));
-        Assert.Equal(new[] { host.GetGradientColor(0, 3) }, first.CustomizeColors);
-        Assert.Equal(colorScheme.CHAIN, last.ColorScheme);
-        Assert.Equal(new[] { Color.White }, last.CustomizeColors);
+        Check(first, colorScheme.CUSTOMIZE, host.GetGradientColor(0, 3));
+        Check(last, colorScheme.CHAIN, Color.White);
     }
 }

@@ -1,5 +1,5 @@
-// Plain stand-in for the host program's objects that a plug-in is handed; not the host itself.
-// The host holds the viewports and serves as the utility, recording what the plug-in asks of it.
+// Plain stand-in for the host's objects that a plug-in is handed: the host, which holds the viewports and
+// serves as the utility, recording progress and output in order, and a viewport with its PDB and property.
 using System.Collections.Generic;
 using System.Drawing;
 
@@ -7,24 +7,16 @@ namespace ProteinInsightInterface
 {
     public class Host : IProteinInsight, IUtility
     {
-        public List<IVP> VPs { get; } = new List<IVP>();
-        public IUtility Utility { get { return this; } }
-        public List<int> Progress { get; } = new List<int>();
-        public List<string> Output { get; } = new List<string>();
+        public List<IVP> VPs { get; } = new();
+        public IUtility Utility => this;
+        public List<int> Progress { get; } = new();
+        public List<string> Output { get; } = new();
 
-        public void SetProgressInStatusBar(int percent)
-        {
-            Progress.Add(percent);
-        }
+        public void SetProgressInStatusBar(int percent) => Progress.Add(percent);
 
-        public void OutputMsg(string msg)
-        {
-            Output.Add(msg);
-        }
+        public void OutputMsg(string msg) => Output.Add(msg);
 
-        /// <summary>
-        /// Colour index of count, evenly from blue (index 0, or a count of one) to red (index count-1).
-        /// </summary>
+        // Evenly from blue (index 0, or a count of one) to red (index count-1).
         public Color GetGradientColor(int index, int count)
         {
             int red = count < 2 ? 0 : 255 * index / (count - 1);
@@ -32,33 +24,24 @@ namespace ProteinInsightInterface
         }
     }
 
-    /// <summary>
-    /// A viewport, with its PDB's biounit flags and its property; a new one starts in the CHAIN scheme.
-    /// </summary>
-    public class Viewport : IVP, IPDB, IProperty
+    // A new viewport starts in the CHAIN scheme.
+    public class Viewport(IProteinInsight.IDisplayStyle style, bool child, bool parent, params Color[] colors)
+        : IVP, IPDB, IProperty
     {
-        private List<Color> colors;
+        private List<Color> list = new(colors);
 
-        public Viewport(IProteinInsight.IDisplayStyle style, bool child, bool parent, params Color[] colors)
-        {
-            DisplayStyle = style;
-            IsBioUnitChild = child;
-            IsBioUnitParent = parent;
-            this.colors = new List<Color>(colors);
-        }
-
-        public IProteinInsight.IDisplayStyle DisplayStyle { get; }
-        public IPDB PDB { get { return this; } }
-        public IProperty Property { get { return this; } }
-        public bool IsBioUnitChild { get; }
-        public bool IsBioUnitParent { get; }
+        public IProteinInsight.IDisplayStyle DisplayStyle => style;
+        public IPDB PDB => this;
+        public IProperty Property => this;
+        public bool IsBioUnitChild => child;
+        public bool IsBioUnitParent => parent;
         public IProperty.IColorScheme ColorScheme { get; set; }
 
-        // The getter hands out a copy, so only the set-back stores a changed colour.
+        // A copy, so that only the set-back stores a changed colour.
         public List<Color> CustomizeColors
         {
-            get { return new List<Color>(colors); }
-            set { colors = value; }
+            get => new(list);
+            set => list = value;
         }
     }
 }

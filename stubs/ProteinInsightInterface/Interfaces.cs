@@ -4,9 +4,6 @@ using System.Drawing;
 
 namespace ProteinInsightInterface
 {
-    /// <summary>
-    /// A class the host lists in its Plugin menu by Name and runs when that entry is picked.
-    /// </summary>
     public interface IProteinInsightPlugin
     {
         void Run(IProteinInsight pi);
