@@ -1,5 +1,4 @@
-// Plain stand-in for the host's objects that a plug-in is handed: the host, which holds the viewports and
-// serves as the utility, recording progress and output in order, and a viewport with its PDB and property.
+// Plain stand-in for the host's objects that a plug-in is handed; the host records progress and output.
 using System.Collections.Generic;
 using System.Drawing;
 
