@@ -19,7 +19,7 @@ namespace ProteinInsightPlugin
             try
             {
                 //Count how many child or parent viewportState.
-                int time = 0;
+                int count = 0;
                 //First for statement is to get the number how many unit we have.
                 for (int i = 0; i < pi.VPs.Count; i++)
                 {
@@ -27,7 +27,7 @@ namespace ProteinInsightPlugin
                     if (vp.DisplayStyle == displayStyle.SURFACE && vp.PDB.IsBioUnitChild ||
                         vp.DisplayStyle == displayStyle.SURFACE && vp.PDB.IsBioUnitParent)
                     {
-                        time++;
+                        count++;
                     }
                     // Percent of viewports scanned, e.g. 3 of 4 gives 75. With no viewports the
                     // loop body never runs, so this never divides by zero.
@@ -42,7 +42,7 @@ namespace ProteinInsightPlugin
                 {
                     ProteinInsightInterface.IVP vp = pi.VPs[i];
                     // The test must match the one in the first pass exactly; if a viewport matched
-                    // here but not there, k would exceed time and the gradient would run past its
+                    // here but not there, k would exceed count and the gradient would run past its
                     // end.
                     if (vp.DisplayStyle == displayStyle.SURFACE && vp.PDB.IsBioUnitChild ||
                         vp.DisplayStyle == displayStyle.SURFACE && vp.PDB.IsBioUnitParent)
@@ -53,7 +53,7 @@ namespace ProteinInsightPlugin
                         List<System.Drawing.Color> col = vp.Property.CustomizeColors;
                         //Because this for statement wouldn't change number or unit, we could set a variable to count.
                         //So now this line sets a gradient color for the current unit out of all counted units.
-                        col[0] = pi.Utility.GetGradientColor(k++, time);
+                        col[0] = pi.Utility.GetGradientColor(k++, count);
                         //Then set vp.Property.CustomizeColors = color.
                         vp.Property.CustomizeColors = col;
                     }
